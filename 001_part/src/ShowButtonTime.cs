@@ -15,7 +15,7 @@ public class ShowButtonTime : MonoBehaviour
 	public void Update()
 	{
 		// Gaat uit als het cooldown is afgelopen
-		if (Firetime.GetFireTime() == "0") {
+		if (Firetime.GetFireTime() == 0) {
 			renderer.enabled = false;
 		} else {
 			renderer.enabled = true;

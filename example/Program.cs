@@ -1,0 +1,16 @@
+using System;
+
+/// <summary>
+/// Start van het spel bij level 0. Elke regel op standard input is een frame of een opdracht; het
+/// spel stopt aan het einde van de invoer of als het spel afsluit.
+/// </summary>
+public static class Program
+{
+	public static void Main()
+	{
+		Host host = new Host(Console.Out);
+		string line;
+		while (!host.Quit && (line = Console.ReadLine()) != null)
+			host.Run(line);
+	}
+}
