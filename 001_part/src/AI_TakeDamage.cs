@@ -140,24 +140,24 @@ public class AI_TakeDamage : MonoBehaviour {
         yield return new WaitForSeconds(1);
         
     }
-    public int GetHealth()
+    public float GetHealth()
     {
         // Truncates: 99.5 reports 99.
         return (int)TotalHealth;
     }
-    public int GetPlayerDamage()
+    public float GetPlayerDamage()
     {
         return (int)m_DamagePlayer;
     }
-    public int GetGreenDamage()
+    public float GetGreenDamage()
     {
         return (int)m_DamageGreen;
     }
-    public int GetBlackDamage()
+    public float GetBlackDamage()
     {
         return (int)m_DamageBlack;
     }
-    public int GetRedDamage()
+    public float GetRedDamage()
     {
         return (int)m_DamageRed;
     }

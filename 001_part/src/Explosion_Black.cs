@@ -28,20 +28,20 @@ public class Explosion_Black : UnityEngine.MonoBehaviour {
 		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(collision, m_Green_Car.collider)) {
 			// The methods are bound by name at runtime, so renaming AddPoints or SetDamage breaks
 			// these calls without a compile error.
-			UnityScript.Lang.UnityRuntimeServices.Invoke(enemy_Black, "AddPoints", new System.Object[2] { "Red", 25 }, typeof(UnityEngine.MonoBehaviour));
+			UnityScript.Lang.UnityRuntimeServices.Invoke(enemy_Black, "AddPoints", new System.Object[2] { "Black", 25 }, typeof(UnityEngine.MonoBehaviour));
 			object damage = m_Green_Car.GetComponent("AI_TakeDamage");
 			UnityScript.Lang.UnityRuntimeServices.Invoke(damage, "SetDamage", new System.Object[1] { 10 }, typeof(UnityEngine.MonoBehaviour));
 		}
 		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(collision, m_Red_Car.collider)) {
-			UnityScript.Lang.UnityRuntimeServices.Invoke(enemy_Black, "AddPoints", new System.Object[2] { "Red", 25 }, typeof(UnityEngine.MonoBehaviour));
+			UnityScript.Lang.UnityRuntimeServices.Invoke(enemy_Black, "AddPoints", new System.Object[2] { "Black", 25 }, typeof(UnityEngine.MonoBehaviour));
 			object damage = m_Red_Car.GetComponent("AI_TakeDamage");
 			UnityScript.Lang.UnityRuntimeServices.Invoke(damage, "SetDamage", new System.Object[1] { 10 }, typeof(UnityEngine.MonoBehaviour));
 		}
 		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(collision, m_Player_Collider.collider)) {
-			UnityScript.Lang.UnityRuntimeServices.Invoke(enemy_Black, "AddPoints", new System.Object[2] { "Red", 25 }, typeof(UnityEngine.MonoBehaviour));
+			UnityScript.Lang.UnityRuntimeServices.Invoke(enemy_Black, "AddPoints", new System.Object[2] { "Black", 25 }, typeof(UnityEngine.MonoBehaviour));
 			// The hit is matched on DodgeCar's collider, but the damage goes to a component on
 			// DodgePlayer.
-			object damagePlayer = m_Player_Car.GetComponent("Take_Damage");
+			object damagePlayer = m_Player_Car.GetComponent("TakeDamage");
 			UnityScript.Lang.UnityRuntimeServices.Invoke(damagePlayer, "SetDamage", new System.Object[1] { 10 }, typeof(UnityEngine.MonoBehaviour));
 		}
 	}

@@ -29,17 +29,17 @@ public class Explosion_Green : UnityEngine.MonoBehaviour {
 		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(collision, m_Green_Car.collider))
 			UnityScript.Lang.UnityRuntimeServices.Invoke(enemy_Green, "SetDamage", new System.Object[1] { 10 }, typeof(UnityEngine.MonoBehaviour));
 		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(collision, m_Red_Car.collider)) {
-			UnityScript.Lang.UnityRuntimeServices.Invoke(enemy_Green, "AddPoints", new System.Object[2] { "Red", 25 }, typeof(UnityEngine.MonoBehaviour));
+			UnityScript.Lang.UnityRuntimeServices.Invoke(enemy_Green, "AddPoints", new System.Object[2] { "Green", 25 }, typeof(UnityEngine.MonoBehaviour));
 			object damage = m_Red_Car.GetComponent("AI_TakeDamage");
 			UnityScript.Lang.UnityRuntimeServices.Invoke(damage, "SetDamage", new System.Object[1] { 10 }, typeof(UnityEngine.MonoBehaviour));
 		}
 		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(collision, m_Black_Car.collider)) {
-			UnityScript.Lang.UnityRuntimeServices.Invoke(enemy_Green, "AddPoints", new System.Object[2] { "Red", 25 }, typeof(UnityEngine.MonoBehaviour));
+			UnityScript.Lang.UnityRuntimeServices.Invoke(enemy_Green, "AddPoints", new System.Object[2] { "Green", 25 }, typeof(UnityEngine.MonoBehaviour));
 			object damage = m_Black_Car.GetComponent("AI_TakeDamage");
 			UnityScript.Lang.UnityRuntimeServices.Invoke(damage, "SetDamage", new System.Object[1] { 10 }, typeof(UnityEngine.MonoBehaviour));
 		}
 		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(collision, m_Player_Collider.collider)) {
-			UnityScript.Lang.UnityRuntimeServices.Invoke(enemy_Green, "AddPoints", new System.Object[2] { "Red", 25 }, typeof(UnityEngine.MonoBehaviour));
+			UnityScript.Lang.UnityRuntimeServices.Invoke(enemy_Green, "AddPoints", new System.Object[2] { "Green", 25 }, typeof(UnityEngine.MonoBehaviour));
 			// The hit matches DodgeCar's collider, while the damage is applied through
 			// DodgePlayer's component.
 			object damagePlayer = m_Player_Car.GetComponent("TakeDamage");

@@ -41,12 +41,15 @@ public class ShowActivation : MonoBehaviour
 		// Indicator staat aan
 		if (pushedAttack.GetActivation() == true)
 		{
+			guiTexture.texture = Attack;
 			return;
 		}
 
 		// Indicator staat aan
 		if (pushedDefence.GetActivation() == true)
 		{
+			guiTexture.texture = Defence;
 		}
+		else guiTexture.texture = Empty;
 	}
 }

@@ -63,9 +63,11 @@ public class SetPositionCsharp : MonoBehaviour {
 			nextWay +=(currentWaypoint+1);
 		}
 		
-		// Crossing the start line with under three seconds left restarts the ten-second countdown.
+		// Crossing the start line with under three seconds left counts a lap and restarts the
+		// ten-second countdown.
 		if(other==Startline.collider && countdown < 3.0f)  {
 			countdown=10.0f;
+			SetLap(1);
 		}
 		
 		if (other==Finnishline.collider && Lap==Max_Laps){
