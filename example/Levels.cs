@@ -88,6 +88,23 @@ public static class Levels
 		Engine.MakePrefab(go);
 		return go;
 	}
+
+	// De vier auto's in de velden van een script, op naam zoals de scene ze zet; null slaat een auto over
+	private static void Cars(Component script, GameObject[] cars, params string[] fields)
+	{
+		for (int i = 0; i < 4; i++)
+			if (fields[i] != null)
+				script.GetType().GetField(fields[i]).SetValue(script, cars[i]);
+	}
+
+	private static T Pad<T>(string name, float x, float z, GameObject[] cars, string player) where T : MonoBehaviour
+	{
+		T pad = Add<T>(Trigger(name, x, z));
+		typeof(T).GetField("Beep").SetValue(pad, Clip("Beep"));
+		typeof(T).GetField("Push").SetValue(pad, Clip("Push"));
+		Cars(pad, cars, player, "Red_Car", "Green_Car", "Black_Car");
+		return pad;
+	}
 	#endregion
 
 	#region menus
@@ -282,33 +299,10 @@ public static class Levels
 		bounds.m_WayPoint = GameObject.Find("Waypoint_0");
 
 		// De knoppen op de weg
-		PushedAttack attack = Add<PushedAttack>(Trigger("AttackPad", -3, 20));
-		attack.Beep = Clip("Beep");
-		attack.Push = Clip("Push");
-		attack.Player = player;
-		attack.Red_Car = red;
-		attack.Green_Car = green;
-		attack.Black_Car = black;
-		PushedDefence defence = Add<PushedDefence>(Trigger("DefencePad", 3, 20));
-		defence.Beep = Clip("Beep");
-		defence.Push = Clip("Push");
-		defence.Player = player;
-		defence.Red_Car = red;
-		defence.Green_Car = green;
-		defence.Black_Car = black;
-		PushedHealth health = Add<PushedHealth>(Trigger("HealthPad", -3, 50));
-		health.Beep = Clip("Beep");
-		health.Push = Clip("Push");
-		health.Red_Car = red;
-		health.Green_Car = green;
-		health.Black_Car = black;
-		PushedDeath death = Add<PushedDeath>(Trigger("DeathPad", 3, 50));
-		death.Beep = Clip("Beep");
-		death.Push = Clip("Push");
-		death.Player_Car = player;
-		death.Red_Car = red;
-		death.Green_Car = green;
-		death.Black_Car = black;
+		Pad<PushedAttack>("AttackPad", -3, 20, cars, "Player");
+		Pad<PushedDefence>("DefencePad", 3, 20, cars, "Player");
+		Pad<PushedHealth>("HealthPad", -3, 50, cars, null);
+		PushedDeath death = Pad<PushedDeath>("DeathPad", 3, 50, cars, "Player_Car");
 		death.Death_Spikes = Obj("DeathSpikes", null, 3, 0, 55);
 		death.Death_Spikes.transform.rotation = Quaternion.Euler(0, 156, 0);
 		Add<Renderer>(death.Death_Spikes);
@@ -319,31 +313,13 @@ public static class Levels
 		opener.Audio_Poort = Clip("Poort");
 		opener.Poort = Obj("PoortDeur", gate);
 		Add<Renderer>(opener.Poort);
-		PushedUnlock unlock = Add<PushedUnlock>(Trigger("UnlockPad", 0, 70));
-		unlock.Beep = Clip("Beep");
-		unlock.Push = Clip("Push");
-		unlock.Red_Car = red;
-		unlock.Green_Car = green;
-		unlock.Black_Car = black;
+		PushedUnlock unlock = Pad<PushedUnlock>("UnlockPad", 0, 70, cars, null);
 		unlock.Poort = gate;
 
 		// De statistieken en het eindscherm
 		GameObject stats = Obj("Stats");
-		Stat_Damage statDamage = Add<Stat_Damage>(stats);
-		statDamage.m_Player = player;
-		statDamage.m_EnemyRed = red;
-		statDamage.m_EnemyGreen = green;
-		statDamage.m_EnemyBlack = black;
-		Stat_Health statHealth = Add<Stat_Health>(stats);
-		statHealth.m_Player = player;
-		statHealth.m_EnemyRed = red;
-		statHealth.m_EnemyGreen = green;
-		statHealth.m_EnemyBlack = black;
-		Stat_Position statPosition = Add<Stat_Position>(stats);
-		statPosition.m_Player = player;
-		statPosition.m_EnemyRed = red;
-		statPosition.m_EnemyGreen = green;
-		statPosition.m_EnemyBlack = black;
+		foreach (Type type in new Type[] { typeof(Stat_Damage), typeof(Stat_Health), typeof(Stat_Position) })
+			Cars(stats.AddComponent(type), cars, "m_Player", "m_EnemyRed", "m_EnemyGreen", "m_EnemyBlack");
 		GameObject finished = Obj("Finished");
 		Statistics statistics = Add<Statistics>(finished);
 		statistics.m_Points = stats;

@@ -90,8 +90,8 @@ namespace UnityEngine
 					Send(b, "OnTriggerEnter", ca);
 					return;
 				}
-				Send(a, "OnCollisionEnter", Hit(b, ca, cb));
-				Send(b, "OnCollisionEnter", Hit(a, cb, ca));
+				Send(a, "OnCollisionEnter", Hit(b, cb));
+				Send(b, "OnCollisionEnter", Hit(a, ca));
 			});
 		}
 
@@ -107,13 +107,11 @@ namespace UnityEngine
 			});
 		}
 
-		private static Collision Hit(GameObject other, Collider own, Collider others)
+		private static Collision Hit(GameObject other, Collider others)
 		{
 			Collision collision = new Collision();
 			collision.gameObject = other;
-			collision.collider = others;
 			ContactPoint contact = new ContactPoint();
-			contact.thisCollider = own;
 			contact.otherCollider = others;
 			collision.contacts = new ContactPoint[] { contact };
 			return collision;

@@ -213,14 +213,12 @@ namespace UnityEngine
 
 	public struct ContactPoint
 	{
-		public Collider thisCollider { get; internal set; }
 		public Collider otherCollider { get; internal set; }
 	}
 
 	public class Collision
 	{
 		public GameObject gameObject { get; internal set; }
-		public Collider collider { get; internal set; }
 		public ContactPoint[] contacts { get; internal set; }
 	}
 
