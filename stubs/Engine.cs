@@ -157,7 +157,10 @@ namespace UnityEngine
 		{
 			s_PendingLevel = null;
 			foreach (GameObject go in s_Objects)
+			{
 				go.m_Destroyed = true;
+				go.m_Components.ForEach(c => c.m_Destroyed = true);
+			}
 			s_Objects.Clear();
 			s_Routines.Clear();
 			Application.loadedLevel = level;
