@@ -76,9 +76,9 @@ public static class Levels
 		return icon;
 	}
 
-	private static GameObject MainCamera(string name, GameObject parent = null, float y = 0, float z = 0)
+	private static GameObject MainCamera(GameObject parent = null, float y = 0, float z = 0)
 	{
-		GameObject go = Obj(name, parent, 0, y, z);
+		GameObject go = Obj("Main Camera", parent, 0, y, z);
 		Add<Camera>(go);
 		return go;
 	}
@@ -110,7 +110,7 @@ public static class Levels
 	#region menus
 	public static void Logo()
 	{
-		MainCamera("Main Camera");
+		MainCamera();
 		GameObject scene = Obj("Logo_Scene");
 		Add<Logo_Scene>(scene).GUI_Start_Menu = new GUISkin();
 		GameObject logo = Obj("Logo", null, 0, 0, 10);
@@ -123,7 +123,7 @@ public static class Levels
 		Scene_Changer menu = Add<Scene_Changer>(Obj("Scene_Changer"));
 		menu.GUI_Start_Menu = new GUISkin();
 		menu.Beep = Clip("Beep");
-		menu.m_Camera = MainCamera("Main Camera");
+		menu.m_Camera = MainCamera();
 		GameObject[] planes = new GameObject[8];
 		string[] entries = new string[] { "Start1", "Controller1", "Info1", "Exit1", "Start2", "Controller2", "Info2", "Exit2" };
 		for (int i = 0; i < 8; i++)
@@ -154,7 +154,7 @@ public static class Levels
 
 	public static void Loading()
 	{
-		MainCamera("Main Camera");
+		MainCamera();
 		Loading_Scene scene = Add<Loading_Scene>(Obj("Loading_Scene"));
 		scene.GUI_Start_Menu = new GUISkin();
 		scene.Beep = Clip("Beep");
@@ -165,7 +165,7 @@ public static class Levels
 
 	public static void Controller()
 	{
-		MainCamera("Main Camera");
+		MainCamera();
 		Controller_Scene scene = Add<Controller_Scene>(Obj("Controller_Scene"));
 		scene.GUI_Start_Menu = new GUISkin();
 		scene.Beep = Clip("Beep");
@@ -173,7 +173,7 @@ public static class Levels
 
 	public static void Info()
 	{
-		MainCamera("Main Camera");
+		MainCamera();
 		Info_Scene scene = Add<Info_Scene>(Obj("Info_Scene"));
 		scene.GUI_Start_Menu = new GUISkin();
 		scene.Beep = Clip("Beep");
@@ -181,18 +181,13 @@ public static class Levels
 	#endregion
 
 	#region race
-	private class Prefabs
-	{
-		public Transform Spark, Wreck;
-	}
-
-	private static Transform Bullet<T>(string name, Prefabs prefabs) where T : MonoBehaviour
+	private static Transform Bullet<T>(string name, Transform spark) where T : MonoBehaviour
 	{
 		GameObject bullet = Obj(name);
 		Add<Collider>(bullet);
 		Add<Rigidbody>(bullet);
 		Add<Renderer>(bullet);
-		typeof(T).GetField("Sparck").SetValue(Add<T>(bullet), prefabs.Spark);
+		typeof(T).GetField("Sparck").SetValue(Add<T>(bullet), spark);
 		return Prefab(bullet).transform;
 	}
 
@@ -210,7 +205,7 @@ public static class Levels
 		return Prefab(grenade).transform;
 	}
 
-	private static GameObject EnemyCar(string name, string colour, float x, float z, Transform bullet, Transform grenade, Prefabs prefabs)
+	private static GameObject EnemyCar(string name, string colour, float x, float z, Transform bullet, Transform grenade, Transform wreck)
 	{
 		GameObject car = Obj(name, null, x, 0, z);
 		Add<Collider>(car);
@@ -225,7 +220,7 @@ public static class Levels
 		status.CarObject = car;
 		status.speed = 3000;
 		AI_TakeDamage damage = Add<AI_TakeDamage>(car);
-		damage.Explosion = prefabs.Wreck;
+		damage.Explosion = wreck;
 		damage.Car = car;
 		Add<SetPositionCsharp>(car).PlayerName = colour;
 		return car;
@@ -233,22 +228,21 @@ public static class Levels
 
 	public static void Race()
 	{
-		Prefabs prefabs = new Prefabs();
-		GameObject spark = Obj("Spark");
-		Add<Renderer>(spark);
-		prefabs.Spark = Prefab(spark).transform;
-		GameObject wreck = Obj("WreckExplosion");
-		Add<Renderer>(wreck);
-		prefabs.Wreck = Prefab(wreck).transform;
+		GameObject sparkObject = Obj("Spark");
+		Add<Renderer>(sparkObject);
+		Transform spark = Prefab(sparkObject).transform;
+		GameObject wreckObject = Obj("WreckExplosion");
+		Add<Renderer>(wreckObject);
+		Transform wreck = Prefab(wreckObject).transform;
 
 		// De computerauto's eerst: FindObjectOfType(AI_TakeDamage) vindt zo een tegenstander
-		GameObject red = EnemyCar("Enemy_Red", "Red", -4, 10, Bullet<BulletRed>("BulletRed", prefabs), Grenade<Explosion_Red>("GrenadeRed"), prefabs);
-		GameObject green = EnemyCar("Enemy_Green", "Green", 4, 12, Bullet<BulletGreen>("BulletGreen", prefabs), Grenade<Explosion_Green>("GrenadeGreen"), prefabs);
-		GameObject black = EnemyCar("Enemy_Black", "Black", 0, 15, Bullet<BulletBlack>("BulletBlack", prefabs), Grenade<Explosion_Black>("GrenadeBlack"), prefabs);
+		GameObject red = EnemyCar("Enemy_Red", "Red", -4, 10, Bullet<BulletRed>("BulletRed", spark), Grenade<Explosion_Red>("GrenadeRed"), wreck);
+		GameObject green = EnemyCar("Enemy_Green", "Green", 4, 12, Bullet<BulletGreen>("BulletGreen", spark), Grenade<Explosion_Green>("GrenadeGreen"), wreck);
+		GameObject black = EnemyCar("Enemy_Black", "Black", 0, 15, Bullet<BulletBlack>("BulletBlack", spark), Grenade<Explosion_Black>("GrenadeBlack"), wreck);
 
 		// De auto van de speler
 		GameObject player = Obj("DodgePlayer");
-		MainCamera("Main Camera", player, 3, -8);
+		MainCamera(player, 3, -8);
 		Add<Collider>(player);
 		Add<Rigidbody>(player).mass = 1000;
 		GameObject body = Obj("DodgeCar", player);
@@ -261,11 +255,11 @@ public static class Levels
 		status.SpawnRot1 = Obj("SpawnRot1", player, -1, 0.5f, 2.5f).transform;
 		status.SpawnRot2 = Obj("SpawnRot2", player, 1, 0.5f, 2.5f).transform;
 		status.grenadeSpawn = Obj("GrenadeSpawn", player, 0, 0.5f, -2.5f).transform;
-		status.BulletPlayer = Bullet<BulletPlayer>("BulletPlayer", prefabs);
+		status.BulletPlayer = Bullet<BulletPlayer>("BulletPlayer", spark);
 		status.Grenade = Grenade<Explosion_Player>("GrenadePlayer");
 		status.speed = 3000;
 		TakeDamage damage = Add<TakeDamage>(player);
-		damage.Explosion = prefabs.Wreck;
+		damage.Explosion = wreck;
 		damage.Car = player;
 		Add<Car>(player);
 		Add<SoundController>(player);
