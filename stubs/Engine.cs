@@ -173,10 +173,8 @@ namespace UnityEngine
 			{
 				s_Building = false;
 			}
-			foreach (GameObject go in Live())
-				if (go.active)
-					foreach (MonoBehaviour mb in go.m_Components.FindAll(c => c is MonoBehaviour))
-						Awake(mb);
+			foreach (MonoBehaviour mb in Scripts())
+				Awake(mb);
 		}
 
 		private static void Remove(Object obj)
