@@ -85,7 +85,10 @@ public class Host
 		else if (on)
 			m_HeldButtons.Add(word);
 		else
+		{
 			m_HeldButtons.Remove(word);
+			m_HeldAxes.Remove(word);
+		}
 	}
 
 	// Een woord is een toets (Return, P, 1), een as (Horizontal=-1) of een knop (Fire1, escape)

@@ -11,6 +11,16 @@ public static class Program
 		Host host = new Host(Console.Out);
 		string line;
 		while (!host.Quit && (line = Console.ReadLine()) != null)
-			host.Run(line);
+		{
+			// Een regel die de host niet kan uitvoeren meldt zijn fout; het spel gaat door
+			try
+			{
+				host.Run(line);
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine(e.Message);
+			}
+		}
 	}
 }

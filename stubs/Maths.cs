@@ -176,6 +176,9 @@ namespace UnityEngine
 				double m02 = 2 * (x * z + w * y), m22 = 1 - 2 * (x * x + y * y);
 				double m12 = 2 * (y * z - w * x), m10 = 2 * (x * y + w * z), m11 = 1 - 2 * (x * x + z * z);
 				double pitch = Math.Asin(Math.Max(-1, Math.Min(1, -m12)));
+				// Straight up or down, y and z turn about the same axis: the whole turn goes in y
+				if (Math.Abs(m12) > 0.99999)
+					return new Vector3(Degrees(pitch), Degrees(Math.Atan2(-m12 * 2 * (x * y - w * z), 1 - 2 * (y * y + z * z))), 0);
 				return new Vector3(Degrees(pitch), Degrees(Math.Atan2(m02, m22)), Degrees(Math.Atan2(m10, m11)));
 			}
 		}
