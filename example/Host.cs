@@ -135,7 +135,7 @@ public class Host
 			// Een tekst die verschijnt of verandert wordt gemeld
 			string now = go.active ? Text(text) : null;
 			string before;
-			if (m_Texts.TryGetValue(text, out before) ? before != now && now != null : now != "" && now != null)
+			if (now != null && (m_Texts.TryGetValue(text, out before) ? before != now : now != ""))
 				m_Out.WriteLine(go.name + ": " + now.Replace("\n", " | "));
 			m_Texts[text] = now;
 		}

@@ -53,9 +53,9 @@ public static class Levels
 		return clip;
 	}
 
-	private static GameObject Trigger(string name, float x, float z, GameObject parent = null)
+	private static GameObject Trigger(string name, float x, float z)
 	{
-		GameObject go = Obj(name, parent, x, 0, z);
+		GameObject go = Obj(name, null, x, 0, z);
 		Add<Collider>(go).isTrigger = true;
 		return go;
 	}
