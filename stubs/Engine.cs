@@ -39,6 +39,7 @@ namespace UnityEngine
 			public IEnumerator Body;
 			public int Frame;
 			public double ResumeAt;
+			public Coroutine Handle = new Coroutine();
 		}
 
 		public static void AddLevel(string name, Action build)
@@ -139,7 +140,7 @@ namespace UnityEngine
 			{
 				if (!routine.Owner)
 					s_Routines.Remove(routine);
-				else if (routine.Frame < s_Frame && Time.s_Time >= routine.ResumeAt && routine.Owner.gameObject.active && !Step(routine))
+				else if (routine.Frame < s_Frame && Time.s_Time >= routine.ResumeAt && routine.Owner.gameObject.active && Resumes(routine) && !Step(routine))
 					s_Routines.Remove(routine);
 			}
 			Call("LateUpdate");
@@ -288,7 +289,22 @@ namespace UnityEngine
 			routine.Body = body;
 			if (Step(routine))
 				s_Routines.Add(routine);
-			return new Coroutine();
+			return routine.Handle;
+		}
+
+		// Een coroutine die op een andere coroutine wacht, gaat pas verder als die klaar is
+		private static bool Resumes(Routine routine)
+		{
+			Coroutine inner = routine.Body.Current as Coroutine;
+			return inner == null || inner.m_Done;
+		}
+
+		// StopAllCoroutines: de coroutines van dit script lopen niet verder
+		internal static void StopCoroutines(MonoBehaviour owner)
+		{
+			foreach (Routine routine in s_Routines)
+				if (routine.Owner == owner)
+					routine.Owner = null;
 		}
 
 		// Loopt tot de volgende yield; false als de coroutine klaar is
@@ -296,14 +312,15 @@ namespace UnityEngine
 		{
 			try
 			{
-				if (!routine.Body.MoveNext())
-					return false;
+				routine.Handle.m_Done = !routine.Body.MoveNext();
 			}
 			catch (Exception e)
 			{
 				Report(routine.Owner, "coroutine", e);
-				return false;
+				routine.Handle.m_Done = true;
 			}
+			if (routine.Handle.m_Done)
+				return false;
 			WaitForSeconds wait = routine.Body.Current as WaitForSeconds;
 			routine.Frame = s_Frame;
 			routine.ResumeAt = wait == null ? 0 : Time.s_Time + wait.m_Seconds;

@@ -234,5 +234,6 @@ namespace UnityEngine
 
 	public class Coroutine
 	{
+		internal bool m_Done;
 	}
 }

@@ -152,6 +152,8 @@ public class JobTests
 		Assert.True(Get<Renderer>("HealthAct").enabled);
 		play.Run("wait 3.1");
 		Assert.False(Get<Renderer>("HealthAct").enabled);
+		play.Run("touch HealthPad DodgePlayer", "wait 1");
+		Assert.True(Get<Renderer>("HealthAct").enabled);
 	}
 
 	[Fact]
@@ -166,6 +168,8 @@ public class JobTests
 		Assert.False(Get<Renderer>("DeathAct").enabled);
 		play.Run("wait 3");
 		Assert.Equal(0, Get<Transform>("DeathSpikes").eulerAngles.z, 0);
+		play.Run("touch DeathPad DodgePlayer", "wait 1");
+		Assert.True(Obj("DeathTrigger").active);
 	}
 
 	[Fact]
@@ -176,6 +180,9 @@ public class JobTests
 		Assert.InRange(Get<Transform>("PoortDeur").eulerAngles.x, 270, 300);
 		play.Run("wait 0.3");
 		Assert.False(Get<Renderer>("UnlockAct").enabled);
+		play.Run("touch UnlockPad DodgePlayer", "wait 3");
+		Assert.True(Get<Renderer>("UnlockAct").enabled);
+		Assert.InRange(Get<Transform>("PoortDeur").eulerAngles.x, 270, 300);
 		play.Run("wait 6");
 		Assert.InRange(Get<Transform>("PoortDeur").eulerAngles.x, 340, 360);
 	}
@@ -247,7 +254,7 @@ public class JobTests
 		Laps(play);
 		Assert.Equal("POS: 1/4\nLAP: 2/2", Get<TextMesh>("LapPos").text);
 		Assert.False(Obj("Finished").active);
-		play.Run("touch FinishLine DodgePlayer");
+		play.Run("touch FinishLine DodgePlayer", "wait 2.1");
 		Assert.True(Obj("Finished").active);
 		Assert.False(Obj("HUD_All").active);
 		Assert.False(Obj("LapPos").active);
@@ -293,7 +300,7 @@ public class JobTests
 		Quaternion needle = Quaternion.Euler(-90, 60 / 1.1f + 2, 0), now = Get<Transform>("Needle").localRotation;
 		Assert.Equal(1, needle.x * now.x + needle.y * now.y + needle.z * now.z + needle.w * now.w, 3);
 		Assert.Equal(bar.x - 4, Get<Transform>("GearBar").position.x, 1);
-		Assert.Equal(car.GetTireRotation().y, Get<Transform>("WheelFL").rotation.y, 3);
+		Assert.Equal(car.GetTireRotation().eulerAngles.y, Get<Transform>("WheelFL").eulerAngles.y, 2);
 		Assert.NotEqual(rear, Get<Transform>("WheelRL").rotation);
 	}
 
@@ -334,7 +341,7 @@ public class JobTests
 	[Fact]
 	public void Job25_ResultsRankTheCarsAndFire1GoesToTheMenu()
 	{
-		Play play = Laps(Race().Run("touch Enemy_Red DodgePlayer")).Run("touch FinishLine DodgePlayer", "");
+		Play play = Laps(Race().Run("touch Enemy_Red DodgePlayer")).Run("touch FinishLine DodgePlayer", "wait 2.1");
 		Assert.Equal("1st: You", Get<TextMesh>("Position1").text);
 		Assert.Equal("Points: 5", Get<TextMesh>("Points1").text);
 		Assert.Equal("Health: 99", Get<TextMesh>("Health1").text);

@@ -171,9 +171,7 @@ public class CarStatus : MonoBehaviour {
             var temp02 = (Transform)Instantiate(BulletPlayer, bulletSpawn.transform.position, SpawnRot1.transform.rotation); //je moet de rotatie van het object mee geven!
             temp02.rigidbody.AddForce(SpawnRot1.transform.forward * speed);
             var temp03 = (Transform)Instantiate(BulletPlayer, bulletSpawn2.transform.position, SpawnRot2.transform.rotation);
-            // Both bullets go along SpawnRot1's forward. The second only takes SpawnRot2's
-            // rotation.
-            temp03.rigidbody.AddForce(SpawnRot1.transform.forward * speed);
+            temp03.rigidbody.AddForce(SpawnRot2.transform.forward * speed);
         }
     }
 

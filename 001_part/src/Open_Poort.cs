@@ -67,7 +67,7 @@ public class Open_Poort : MonoBehaviour
 
 	/// <summary>
 	/// While the flag is true, each frame starts another 3.5 second wait, and whichever one
-	/// finishes first clears the flag.
+	/// finishes first clears the flag and stops the others.
 	/// </summary>
 	public IEnumerator IsActive()
 	{
@@ -81,6 +81,7 @@ public class Open_Poort : MonoBehaviour
 			IsActivated = false;
 
 			ClosePoort ();
+			StopAllCoroutines();
 		}
 
 		yield return null;

@@ -119,7 +119,7 @@ using System.Collections;
 
 	/// <summary>
 	/// Ten seconds after activation this hides the icon, clears the flag, lowers the spikes and
-	/// disables the kill trigger.
+	/// disables the kill trigger, and stops the waits that later frames started.
 	/// </summary>
 	public IEnumerator IsActive()
 {
@@ -132,6 +132,7 @@ using System.Collections;
 			IsActivated = false;
 			CloseSpikes();
 			Death_Trigger.active = false;
+			StopAllCoroutines();
 		}
 		
 		

@@ -131,7 +131,8 @@ using System.Collections;
 
 
 	/// <summary>
-	/// Three seconds after activation this hides the icon and clears the flag.
+	/// Three seconds after activation this hides the icon, clears the flag and stops the waits
+	/// that later frames started.
 	/// </summary>
 	public IEnumerator IsActive()
 {		
@@ -140,6 +141,7 @@ using System.Collections;
 			yield return new WaitForSeconds(3);
 			HealthObj.renderer.enabled = false;
 			IsActivated = false;
+			StopAllCoroutines();
 
 		}
 		yield return null;

@@ -132,12 +132,13 @@ public class PushedUnlock : MonoBehaviour
 			Poort.GetComponent<Open_Poort>().SetActivation(true);
 	
 			// The coroutine started in the activating frame clears the flag about 3.5 seconds
-			// later, and later ones clear it again.
+			// later and stops the ones that later frames started.
 			yield return new WaitForSeconds(3.5f);
 
 			UnlockObj.renderer.enabled = false;
 
 			IsActivated = false;
+			StopAllCoroutines();
 		}
 
 		yield return null;

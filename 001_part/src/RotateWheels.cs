@@ -20,9 +20,8 @@ public class RotateWheels : MonoBehaviour
 		if (IsFront)
 		{
 			Quaternion rotation = transform.rotation;
-			// Copies only the quaternion y component, not an Euler angle.
-			rotation.y = rotScript.GetTireRotation().y;
-			transform.rotation = rotation;
+			// Takes the tire's yaw as an Euler angle and keeps the wheel's own x and z.
+			transform.rotation = Quaternion.Euler(rotation.eulerAngles.x, rotScript.GetTireRotation().eulerAngles.y, rotation.eulerAngles.z);
 		}
 		else
 			transform.Rotate(new Vector3(-1,0,0), rotScript.GetSpinRotation()/6);

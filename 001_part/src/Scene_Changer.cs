@@ -110,8 +110,8 @@ public class Scene_Changer : MonoBehaviour
 				
 				m_PushedReturn = true;
 			}
-		// Cleared on any call where Return was not pressed this frame.
-		if(!Input.GetKeyDown(KeyCode.Return))
+		// Cleared on any call where Return was not pressed this frame and Fire1 is not held.
+		if(!Input.GetKeyDown(KeyCode.Return) && !Input.GetButton("Fire1"))
 			m_PushedReturn = false;
 	}
 	

@@ -42,7 +42,7 @@ public class SetPositionCsharp : MonoBehaviour {
 		Debug.Log(countdown);
 	}
 	
-	void OnTriggerEnter(Collider other)
+	IEnumerator OnTriggerEnter(Collider other)
 	{
 		// Names shorter than eight characters make Substring throw, so every trigger this car can
 		// enter needs a name of at least eight characters.
@@ -71,9 +71,8 @@ public class SetPositionCsharp : MonoBehaviour {
 		}
 		
 		if (other==Finnishline.collider && Lap==Max_Laps){
-			// SleepSecs is not started as a coroutine, so the finish screen shows at once with no
-			// delay.
-			SleepSecs (2.0f);
+			// The finish screen shows two seconds after the line.
+			yield return StartCoroutine(SleepSecs (2.0f));
 			Finished.SetActiveRecursively(true);
 			HUD_All.SetActiveRecursively(false);
 		}
