@@ -14,7 +14,7 @@ public class AI_CarStatus : MonoBehaviour {
     public GameObject CarObject;
     public Transform Grenade;
     public int speed;
-    double intTime = 11;
+    double m_TimeLeft = 11;
     private float m_TimeFireGrenade = 0.5f;
     private float m_TimeFireBullet = 0.1f;
     private float m_CurrentTime = 0.0f;
@@ -50,7 +50,7 @@ public class AI_CarStatus : MonoBehaviour {
         // With both flags set neither branch runs, so the countdown and firing pause.
         if (weaponsActivated == TMPactive && defenceActivated == false)
         {
-            intTime -= Time.deltaTime;
+            m_TimeLeft -= Time.deltaTime;
             m_CurrentTime += Time.deltaTime;
 
             if (m_CurrentTime > m_TimeFireBullet)
@@ -62,32 +62,32 @@ public class AI_CarStatus : MonoBehaviour {
             }
             // When 11 s have run out the burst ends and the countdown is rearmed for the next
             // activation.
-            if (intTime < 0)
+            if (m_TimeLeft < 0)
             {
                 m_CurrentTime = 0.0f;
                 Debug.Log("Gedaan");
                 weaponsActivated = false;
 				pushedAttack.SetActivation(false);
-                intTime = 11;
+                m_TimeLeft = 11;
             }
         }
         if (defenceActivated == TMPactive && weaponsActivated == false)
         {
-            intTime -= Time.deltaTime;
+            m_TimeLeft -= Time.deltaTime;
             m_CurrentTime += Time.deltaTime;
             if (m_CurrentTime > m_TimeFireGrenade)
             {
                 m_CurrentTime = 0.0f;
                 Defend();
             }
-            if (intTime < 0)
+            if (m_TimeLeft < 0)
             {
                 m_CurrentTime = 0.0f;
                 Debug.Log("Gedaan");
 
                 defenceActivated = false;
 				pushedDefence.SetActivation(false);
-                intTime = 11;
+                m_TimeLeft = 11;
             }
         }
 
@@ -114,11 +114,11 @@ public class AI_CarStatus : MonoBehaviour {
     {
     
        
-            var temp02 = (Transform)Instantiate(Bullet, bulletSpawn.transform.position, bulletSpawn.transform.rotation);
+            var bullet = (Transform)Instantiate(Bullet, bulletSpawn.transform.position, bulletSpawn.transform.rotation);
             // Both bullets are pushed along the car's forward, whatever the spawn rotation.
-            temp02.rigidbody.AddForce(transform.forward * speed);
-            var temp03 = (Transform)Instantiate(Bullet, bulletSpawn2.transform.position, bulletSpawn2.transform.rotation);
-            temp03.rigidbody.AddForce(transform.forward * speed);
+            bullet.rigidbody.AddForce(transform.forward * speed);
+            var bullet2 = (Transform)Instantiate(Bullet, bulletSpawn2.transform.position, bulletSpawn2.transform.rotation);
+            bullet2.rigidbody.AddForce(transform.forward * speed);
 
         
     }
@@ -127,10 +127,10 @@ public class AI_CarStatus : MonoBehaviour {
     {
        
 
-            var temp04 = (Transform)Instantiate(Grenade, grenadeSpawn.transform.position, grenadeSpawn.transform.rotation);
+            var grenade = (Transform)Instantiate(Grenade, grenadeSpawn.transform.position, grenadeSpawn.transform.rotation);
             // Force is in world axes, up and toward -z, not relative to the car. Integer division,
             // so speed 1001 gives (0, 500, -500).
-            temp04.rigidbody.AddForce(new Vector3(0, speed / 2, (speed / 2) * -1));
+            grenade.rigidbody.AddForce(new Vector3(0, speed / 2, (speed / 2) * -1));
       
     }
     public string GetTimer()

@@ -13,7 +13,7 @@ public class CarStatus : MonoBehaviour {
     public Transform BulletPlayer;
     public Transform Grenade;
     public int speed;
-	private double intTime = 11;
+	private double m_TimeLeft = 11;
 	// Status Effects.
     public bool weaponsActivated = false;
     public bool defenceActivated = false;
@@ -67,13 +67,13 @@ public class CarStatus : MonoBehaviour {
             // Enable emitters according to given resource
             AttackObj.renderer.enabled = true;
             DefenceObj.renderer.enabled = false;
-            intTime -= Time.deltaTime;
-            // Seconds left for the bar. intTime is below 11 here, so % 11 leaves it unchanged.
+            m_TimeLeft -= Time.deltaTime;
+            // Seconds left for the bar. m_TimeLeft is below 11 here, so % 11 leaves it unchanged.
             // E.g. 7.6 gives BarTime 7.6 and DTime 7.
-            BarTime = (float) ((intTime) % 11);
+            BarTime = (float) ((m_TimeLeft) % 11);
             
             m_CurrentTime += Time.deltaTime;
-            int DTime = (int)((intTime) % 11);
+            int DTime = (int)((m_TimeLeft) % 11);
             for (int i = 0; i < 1; ++i)
             {
                     // The cooldown resets even when Fire1 is up, since Attack checks the button
@@ -84,13 +84,13 @@ public class CarStatus : MonoBehaviour {
                         Attack();
                     }
             }
-            if (intTime < 0)
+            if (m_TimeLeft < 0)
             {
                 m_CurrentTime = 0.0f;
                 Debug.Log("Gedaan");
                 weaponsActivated = false;
 				pushedAttack.SetActivation(false);
-                intTime = 11;
+                m_TimeLeft = 11;
             }
             // Written after the end check, so the ending frame stores the truncated negative
             // remainder, 0, and GetTimer then shows nothing.
@@ -103,10 +103,10 @@ public class CarStatus : MonoBehaviour {
             AttackObj.renderer.enabled = false;
             DefenceObj.renderer.enabled = true;
 
-            intTime -= Time.deltaTime;
+            m_TimeLeft -= Time.deltaTime;
             m_CurrentTime += Time.deltaTime;
-            BarTime = (float)((intTime) % 11);
-            int DTime = (int)((intTime) % 11);
+            BarTime = (float)((m_TimeLeft) % 11);
+            int DTime = (int)((m_TimeLeft) % 11);
             for (int i = 0; i < 1; ++i)
             {
                     if (m_CurrentTime > m_TimeFireGrenade)
@@ -115,14 +115,14 @@ public class CarStatus : MonoBehaviour {
                         Defend();
                     }
             }
-            if (intTime < 0)
+            if (m_TimeLeft < 0)
             {
                 m_CurrentTime = 0.0f;
                 Debug.Log("Gedaan");
 
                 defenceActivated = false;
 				pushedDefence.SetActivation(false);
-                intTime = 11;
+                m_TimeLeft = 11;
             }
 
             Timer = DTime;
@@ -168,10 +168,10 @@ public class CarStatus : MonoBehaviour {
     {
         if (Input.GetButton("Fire1"))
         {
-            var temp02 = (Transform)Instantiate(BulletPlayer, bulletSpawn.transform.position, SpawnRot1.transform.rotation); //je moet de rotatie van het object mee geven!
-            temp02.rigidbody.AddForce(SpawnRot1.transform.forward * speed);
-            var temp03 = (Transform)Instantiate(BulletPlayer, bulletSpawn2.transform.position, SpawnRot2.transform.rotation);
-            temp03.rigidbody.AddForce(SpawnRot2.transform.forward * speed);
+            var bullet = (Transform)Instantiate(BulletPlayer, bulletSpawn.transform.position, SpawnRot1.transform.rotation); //je moet de rotatie van het object mee geven!
+            bullet.rigidbody.AddForce(SpawnRot1.transform.forward * speed);
+            var bullet2 = (Transform)Instantiate(BulletPlayer, bulletSpawn2.transform.position, SpawnRot2.transform.rotation);
+            bullet2.rigidbody.AddForce(SpawnRot2.transform.forward * speed);
         }
     }
 
@@ -180,8 +180,8 @@ public class CarStatus : MonoBehaviour {
         if (Input.GetButton("Fire2"))
         {
 
-            var temp04 = (Transform)Instantiate(Grenade, grenadeSpawn.transform.position, grenadeSpawn.transform.rotation);
-            temp04.rigidbody.AddForce(new Vector3(0, speed / 2, (speed / 2) * -1));
+            var grenade = (Transform)Instantiate(Grenade, grenadeSpawn.transform.position, grenadeSpawn.transform.rotation);
+            grenade.rigidbody.AddForce(new Vector3(0, speed / 2, (speed / 2) * -1));
        }
     }
 

@@ -41,8 +41,8 @@ public class Explosion_Player : UnityEngine.MonoBehaviour {
 		}
 		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(collision, m_Red_Car.collider)) {
 			UnityScript.Lang.UnityRuntimeServices.Invoke(playerCar, "AddPoints", new System.Object[2] { "Red", 25 }, typeof(UnityEngine.MonoBehaviour));
-			object damagePlayer = m_Red_Car.GetComponent("AI_TakeDamage");
-			UnityScript.Lang.UnityRuntimeServices.Invoke(damagePlayer, "SetDamage", new System.Object[1] { 10 }, typeof(UnityEngine.MonoBehaviour));
+			object damage = m_Red_Car.GetComponent("AI_TakeDamage");
+			UnityScript.Lang.UnityRuntimeServices.Invoke(damage, "SetDamage", new System.Object[1] { 10 }, typeof(UnityEngine.MonoBehaviour));
 		}
 	}
 	public void Main() {

@@ -13,10 +13,10 @@ public class Position_HUD : MonoBehaviour {
 	// Update is called once per frame
 	public void Update () {
 		
-		object test = m_StatsPoints.GetComponent("Stat_Damage");
-		// The getter's float comes back boxed. A missing Stat_Damage component leaves test null
+		object statDamage = m_StatsPoints.GetComponent("Stat_Damage");
+		// The getter's float comes back boxed. A missing Stat_Damage component leaves statDamage null
 		// and this line throws.
-		object waarde = test.GetType().InvokeMember("GetPointsPlayer", System.Reflection.BindingFlags.InvokeMethod, null, test, new object[] {});
+		object waarde = statDamage.GetType().InvokeMember("GetPointsPlayer", System.Reflection.BindingFlags.InvokeMethod, null, statDamage, new object[] {});
 		
 		m_Text.text = "Points:";
 		m_Text.text += waarde.ToString();

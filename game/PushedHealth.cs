@@ -93,8 +93,8 @@ using System.Collections;
 			BeepAudio.Play();
 			PushAudio.Play();
 
-			var blackcarStatus = (AI_TakeDamage)Black_Car.GetComponent("AI_TakeDamage");
-			blackcarStatus.AddHealth(50);
+			var blackcarDamage = (AI_TakeDamage)Black_Car.GetComponent("AI_TakeDamage");
+			blackcarDamage.AddHealth(50);
 		}
 
 
@@ -103,8 +103,8 @@ using System.Collections;
 			BeepAudio.Play();
 			PushAudio.Play();
 
-			var greencarStatus = (AI_TakeDamage)Green_Car.GetComponent("AI_TakeDamage");
-			greencarStatus.AddHealth(50);
+			var greencarDamage = (AI_TakeDamage)Green_Car.GetComponent("AI_TakeDamage");
+			greencarDamage.AddHealth(50);
 		}
 
 
@@ -113,8 +113,8 @@ using System.Collections;
 			BeepAudio.Play();
 			PushAudio.Play();
 
-			var redcarStatus = (AI_TakeDamage)Red_Car.GetComponent("AI_TakeDamage");
-			redcarStatus.AddHealth(50);
+			var redcarDamage = (AI_TakeDamage)Red_Car.GetComponent("AI_TakeDamage");
+			redcarDamage.AddHealth(50);
 		}
 
 
