@@ -45,10 +45,8 @@ public class AI_CarStatus : MonoBehaviour {
     }
     void Update()
     {
-        //Temporary;
-        bool TMPactive = true;
         // With both flags set neither branch runs, so the countdown and firing pause.
-        if (weaponsActivated == TMPactive && defenceActivated == false)
+        if (weaponsActivated == true && defenceActivated == false)
         {
             m_TimeLeft -= Time.deltaTime;
             m_CurrentTime += Time.deltaTime;
@@ -71,7 +69,7 @@ public class AI_CarStatus : MonoBehaviour {
                 m_TimeLeft = 11;
             }
         }
-        if (defenceActivated == TMPactive && weaponsActivated == false)
+        if (defenceActivated == true && weaponsActivated == false)
         {
             m_TimeLeft -= Time.deltaTime;
             m_CurrentTime += Time.deltaTime;
@@ -135,11 +133,10 @@ public class AI_CarStatus : MonoBehaviour {
     }
     public string GetTimer()
     {
-        string time = string.Empty;
         // A zero or negative Timer gives an empty string.
         if (Timer > 0)
             return Timer.ToString();
-        return time;
+        return string.Empty;
 
 
     }

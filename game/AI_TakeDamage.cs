@@ -125,7 +125,7 @@ public class AI_TakeDamage : MonoBehaviour {
             //Boom, with effect
             if (m_CurrentTime > 0.25f)
             {
-                var temp = Instantiate(Explosion, transform.position, transform.rotation);
+                Instantiate(Explosion, transform.position, transform.rotation);
                 m_CurrentTime = 0.0f;
             }
 

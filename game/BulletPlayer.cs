@@ -10,12 +10,10 @@ public class BulletPlayer : UnityEngine.MonoBehaviour {
 	public void Update() {
 		Timer = Timer + UnityEngine.Time.deltaTime;
 		// Bullets expire once they have lived 8 seconds, whether or not they hit anything.
-		double value = Timer;
-		if (!(value < 8))
+		if (Timer >= 8)
 			UnityEngine.Object.Destroy(gameObject);
 	}
 	public void OnCollisionEnter(UnityEngine.Collision collision) {
-		object sparck;
 		int index = 0;
 		UnityEngine.ContactPoint[] collisionArray = collision.contacts;
 		int iter = collisionArray.Length;
@@ -23,7 +21,7 @@ public class BulletPlayer : UnityEngine.MonoBehaviour {
 			// BottomCollider contacts are ignored. Every other contact spawns a spark because
 			// Destroy waits until the frame ends.
 			if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetProperty(collisionArray[index].otherCollider, "name"), "BottomCollider")) {
-				sparck = UnityEngine.Object.Instantiate(Sparck, transform.position, transform.rotation);
+				UnityEngine.Object.Instantiate(Sparck, transform.position, transform.rotation);
 				UnityEngine.Object.Destroy(gameObject);
 			}
 			index = index + 1;

@@ -10,12 +10,10 @@ public class BulletRed : UnityEngine.MonoBehaviour {
 	public void Update() {
 		Timer = Timer + UnityEngine.Time.deltaTime;
 		// The bullet removes itself once it has lived 8 seconds, even after a miss.
-		double value = Timer;
-		if (!(value < 8))
+		if (Timer >= 8)
 			UnityEngine.Object.Destroy(gameObject);
 	}
 	public void OnCollisionEnter(UnityEngine.Collision collision) {
-		object sparck;
 		int index = 0;
 		UnityEngine.ContactPoint[] collisionArray = collision.contacts;
 		int iter = collisionArray.Length;
@@ -23,7 +21,7 @@ public class BulletRed : UnityEngine.MonoBehaviour {
 			// Contacts with BottomCollider are skipped. Each other contact adds a spark because
 			// Destroy only takes effect after this frame.
 			if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetProperty(collisionArray[index].otherCollider, "name"), "BottomCollider")) {
-				sparck = UnityEngine.Object.Instantiate(Sparck, transform.position, transform.rotation);
+				UnityEngine.Object.Instantiate(Sparck, transform.position, transform.rotation);
 				UnityEngine.Object.Destroy(gameObject);
 			}
 			index = index + 1;

@@ -57,12 +57,10 @@ public class CarStatus : MonoBehaviour {
     }
     void Update()
     {
-        //Temporary;
-        bool TMPactive = true;
         print(BarTime);
         
         // In case of bullets:
-        if (weaponsActivated == TMPactive && defenceActivated == false)
+        if (weaponsActivated == true && defenceActivated == false)
         {
             // Enable emitters according to given resource
             AttackObj.renderer.enabled = true;
@@ -70,19 +68,16 @@ public class CarStatus : MonoBehaviour {
             m_TimeLeft -= Time.deltaTime;
             // Seconds left for the bar. m_TimeLeft is below 11 here, so % 11 leaves it unchanged.
             // E.g. 7.6 gives BarTime 7.6 and DTime 7.
-            BarTime = (float) ((m_TimeLeft) % 11);
+            BarTime = (float)(m_TimeLeft % 11);
             
             m_CurrentTime += Time.deltaTime;
-            int DTime = (int)((m_TimeLeft) % 11);
-            for (int i = 0; i < 1; ++i)
+            int DTime = (int)(m_TimeLeft % 11);
+            // The cooldown resets even when Fire1 is up, since Attack checks the button
+            // itself. The burst runs down whether or not the player fires.
+            if (m_CurrentTime > m_TimeFireBullet)
             {
-                    // The cooldown resets even when Fire1 is up, since Attack checks the button
-                    // itself. The burst runs down whether or not the player fires.
-                    if (m_CurrentTime > m_TimeFireBullet)
-                    {
-                        m_CurrentTime = 0.0f;
-                        Attack();
-                    }
+                m_CurrentTime = 0.0f;
+                Attack();
             }
             if (m_TimeLeft < 0)
             {
@@ -97,7 +92,7 @@ public class CarStatus : MonoBehaviour {
             Timer = DTime;
         }
         // In case of grenades:
-        if (defenceActivated == TMPactive && weaponsActivated == false)
+        if (defenceActivated == true && weaponsActivated == false)
         {
             // Enable emitters according to given resource
             AttackObj.renderer.enabled = false;
@@ -105,15 +100,12 @@ public class CarStatus : MonoBehaviour {
 
             m_TimeLeft -= Time.deltaTime;
             m_CurrentTime += Time.deltaTime;
-            BarTime = (float)((m_TimeLeft) % 11);
-            int DTime = (int)((m_TimeLeft) % 11);
-            for (int i = 0; i < 1; ++i)
+            BarTime = (float)(m_TimeLeft % 11);
+            int DTime = (int)(m_TimeLeft % 11);
+            if (m_CurrentTime > m_TimeFireGrenade)
             {
-                    if (m_CurrentTime > m_TimeFireGrenade)
-                    {
-                        m_CurrentTime = 0.0f;
-                        Defend();
-                    }
+                m_CurrentTime = 0.0f;
+                Defend();
             }
             if (m_TimeLeft < 0)
             {
@@ -187,10 +179,9 @@ public class CarStatus : MonoBehaviour {
 
     public string GetTimer()
     {
-        string time = string.Empty;
         if (Timer > 0)
             return Timer.ToString();
-        return time;
+        return string.Empty;
 
 
     }

@@ -4,8 +4,7 @@ public class Grenade : UnityEngine.MonoBehaviour {
 	public Grenade() {
 	}
 	public void Start() {
-		Grenade self_ = this;
-		StartCoroutine_Auto(self_.Explode());
+		StartCoroutine_Auto(Explode());
 	}
 	public void Update() {
 	}

@@ -6,7 +6,7 @@ public class GunFireBar : MonoBehaviour
 	private CarStatus carScript;
 	
 	private Vector3 StartPos;
-	public float MoveDistance = (float)5.3;
+	public float MoveDistance = 5.3f;
 	
 	
 	public void Awake()

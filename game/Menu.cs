@@ -7,11 +7,9 @@ public class Menu : MonoBehaviour {
 	
 	public void OnGUI ()
 	{		
-		bool b = true;
-		
 		// Runs on every GUI event, so cursor, renderer and timeScale always follow MenuActive and
 		// overwrite any timeScale set elsewhere.
-		if (MenuActive == b) {
+		if (MenuActive) {
 			renderer.enabled = true;
 			Screen.showCursor = true;
 			Time.timeScale = 0f;
@@ -22,7 +20,7 @@ public class Menu : MonoBehaviour {
 			Time.timeScale = 1f;
 		}
 		
-		if (MenuActive == b) {
+		if (MenuActive) {
 			if (GUI.Button (new Rect((Screen.width-150)/2,Screen.height/2 - 75,175,40),"Back to game")){
 				MenuActive = !MenuActive;
 			}
@@ -39,13 +37,11 @@ public class Menu : MonoBehaviour {
 
 	public void LateUpdate () 
 	{
-		bool b = true;
-		
 		// Update and LateUpdate still run at timeScale 0, so this toggle works while paused.
 		if (Input.GetKeyDown (KeyCode.JoystickButton7) || Input.GetKeyDown (KeyCode.P)) {
 			MenuActive = !MenuActive;
 		}
-		if (MenuActive == b) {
+		if (MenuActive) {
 			print("Escape pushed");
 		}
 	}

@@ -32,12 +32,6 @@ public class ShowActivation : MonoBehaviour
 
 	public void Update()
 	{
-		// Bepaal positie van de HUD
-		float height = Camera.main.pixelHeight;
-		// pixelWidth is an int, so the division happens before the float conversion: 1921 gives
-		// 960.
-		float width = Camera.main.pixelWidth / 2;
-
 		// Indicator staat aan
 		if (pushedAttack.GetActivation() == true)
 		{

@@ -108,10 +108,10 @@ public class Statistics : UnityEngine.MonoBehaviour
         // Each getter is called by name through the UnityScript runtime, and its result is unboxed
         // as a float. A getter returning another type fails at the unboxing step, not when the
         // code is built.
-        Health_Player = ((float)((float)Boo.Lang.Runtime.RuntimeServices.UnboxSingle(UnityScript.Lang.UnityRuntimeServices.Invoke(_HealthPlayers, "GetHealthPlayer", new object[] {}, typeof(UnityEngine.MonoBehaviour)))));
-        Health_Red = ((float)((float)Boo.Lang.Runtime.RuntimeServices.UnboxSingle(UnityScript.Lang.UnityRuntimeServices.Invoke(_HealthPlayers, "GetHealthRed", new object[] {}, typeof(UnityEngine.MonoBehaviour)))));
-        Health_Green = ((float)((float)Boo.Lang.Runtime.RuntimeServices.UnboxSingle(UnityScript.Lang.UnityRuntimeServices.Invoke(_HealthPlayers, "GetHealthGreen", new object[] {}, typeof(UnityEngine.MonoBehaviour)))));
-        Health_Black = ((float)((float)Boo.Lang.Runtime.RuntimeServices.UnboxSingle(UnityScript.Lang.UnityRuntimeServices.Invoke(_HealthPlayers, "GetHealthBlack", new object[] {}, typeof(UnityEngine.MonoBehaviour)))));
+        Health_Player = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(UnityScript.Lang.UnityRuntimeServices.Invoke(_HealthPlayers, "GetHealthPlayer", new object[] {}, typeof(UnityEngine.MonoBehaviour)));
+        Health_Red = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(UnityScript.Lang.UnityRuntimeServices.Invoke(_HealthPlayers, "GetHealthRed", new object[] {}, typeof(UnityEngine.MonoBehaviour)));
+        Health_Green = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(UnityScript.Lang.UnityRuntimeServices.Invoke(_HealthPlayers, "GetHealthGreen", new object[] {}, typeof(UnityEngine.MonoBehaviour)));
+        Health_Black = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(UnityScript.Lang.UnityRuntimeServices.Invoke(_HealthPlayers, "GetHealthBlack", new object[] {}, typeof(UnityEngine.MonoBehaviour)));
         {
             // The health label row follows the place read this frame, so a competitor's health
             // stays on the same row as its name and points.
@@ -248,10 +248,10 @@ public class Statistics : UnityEngine.MonoBehaviour
         // points.
         UnityEngine.MonoBehaviour _DamagePlayers = (UnityEngine.MonoBehaviour)m_Points.GetComponent("Stat_Damage");
         // Values are unboxed as float, so the getters must return single-precision numbers.
-        Points_Player = ((float)((float)Boo.Lang.Runtime.RuntimeServices.UnboxSingle(UnityScript.Lang.UnityRuntimeServices.Invoke(_DamagePlayers, "GetPointsPlayer", new object[] {}, typeof(UnityEngine.MonoBehaviour)))));
-        Points_Red = ((float)((float)Boo.Lang.Runtime.RuntimeServices.UnboxSingle(UnityScript.Lang.UnityRuntimeServices.Invoke(_DamagePlayers, "GetPointsRed", new object[] {}, typeof(UnityEngine.MonoBehaviour)))));
-        Points_Green = ((float)((float)Boo.Lang.Runtime.RuntimeServices.UnboxSingle(UnityScript.Lang.UnityRuntimeServices.Invoke(_DamagePlayers, "GetPointsGreen", new object[] {}, typeof(UnityEngine.MonoBehaviour)))));
-        Points_Black = ((float)((float)Boo.Lang.Runtime.RuntimeServices.UnboxSingle(UnityScript.Lang.UnityRuntimeServices.Invoke(_DamagePlayers, "GetPointsBlack", new object[] {}, typeof(UnityEngine.MonoBehaviour)))));
+        Points_Player = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(UnityScript.Lang.UnityRuntimeServices.Invoke(_DamagePlayers, "GetPointsPlayer", new object[] {}, typeof(UnityEngine.MonoBehaviour)));
+        Points_Red = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(UnityScript.Lang.UnityRuntimeServices.Invoke(_DamagePlayers, "GetPointsRed", new object[] {}, typeof(UnityEngine.MonoBehaviour)));
+        Points_Green = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(UnityScript.Lang.UnityRuntimeServices.Invoke(_DamagePlayers, "GetPointsGreen", new object[] {}, typeof(UnityEngine.MonoBehaviour)));
+        Points_Black = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(UnityScript.Lang.UnityRuntimeServices.Invoke(_DamagePlayers, "GetPointsBlack", new object[] {}, typeof(UnityEngine.MonoBehaviour)));
         {
             // Points use the same row as position and health for each place, keeping the three
             // columns aligned per competitor.
@@ -383,10 +383,10 @@ public class Statistics : UnityEngine.MonoBehaviour
         UnityEngine.MonoBehaviour _PositionPlayers = (UnityEngine.MonoBehaviour)m_Position.GetComponent("Stat_Position");
         // Places are unboxed as int, so the getters must return whole numbers. A float place would
         // fail here.
-        Position_Player = ((int)((int)Boo.Lang.Runtime.RuntimeServices.UnboxInt32(UnityScript.Lang.UnityRuntimeServices.Invoke(_PositionPlayers, "GetPositionPlayer", new object[] {}, typeof(UnityEngine.MonoBehaviour)))));
-        Position_Red = ((int)((int)Boo.Lang.Runtime.RuntimeServices.UnboxInt32(UnityScript.Lang.UnityRuntimeServices.Invoke(_PositionPlayers, "GetPositionRed", new object[] {}, typeof(UnityEngine.MonoBehaviour)))));
-        Position_Green = ((int)((int)Boo.Lang.Runtime.RuntimeServices.UnboxInt32(UnityScript.Lang.UnityRuntimeServices.Invoke(_PositionPlayers, "GetPositionGreen", new object[] {}, typeof(UnityEngine.MonoBehaviour)))));
-        Position_Black = ((int)((int)Boo.Lang.Runtime.RuntimeServices.UnboxInt32(UnityScript.Lang.UnityRuntimeServices.Invoke(_PositionPlayers, "GetPositionBlack", new object[] {}, typeof(UnityEngine.MonoBehaviour)))));
+        Position_Player = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(UnityScript.Lang.UnityRuntimeServices.Invoke(_PositionPlayers, "GetPositionPlayer", new object[] {}, typeof(UnityEngine.MonoBehaviour)));
+        Position_Red = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(UnityScript.Lang.UnityRuntimeServices.Invoke(_PositionPlayers, "GetPositionRed", new object[] {}, typeof(UnityEngine.MonoBehaviour)));
+        Position_Green = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(UnityScript.Lang.UnityRuntimeServices.Invoke(_PositionPlayers, "GetPositionGreen", new object[] {}, typeof(UnityEngine.MonoBehaviour)));
+        Position_Black = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(UnityScript.Lang.UnityRuntimeServices.Invoke(_PositionPlayers, "GetPositionBlack", new object[] {}, typeof(UnityEngine.MonoBehaviour)));
         // The name comes back as an untyped object and is joined to the prefix through the
         // runtime's dynamic addition, then coerced to string, so its type is decided only when the
         // method runs.

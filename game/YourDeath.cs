@@ -7,7 +7,7 @@ public class YourDeath : UnityEngine.MonoBehaviour {
 	    Seconds = 2;
 	}
 	public void Awake() {
-		damage = ((TakeDamage)(UnityEngine.Object.FindObjectOfType(typeof(TakeDamage))));
+		damage = (TakeDamage)UnityEngine.Object.FindObjectOfType(typeof(TakeDamage));
 		if (!damage) {
 			UnityEngine.Debug.Log("Laden van TakeDamage is mislukt");
 		}
